@@ -124,6 +124,7 @@ public class MissionStartAnimation : MonoBehaviour
 
         // This runs after the camera restore above, so intro cameras end up off even if they were
         // recorded as enabled at Start.
+        CancelInvoke("SwitchToNextCamera");
         for (int i = 0; i < MissionStartCameras.Length; i++)
         {
             MissionStartCameras[i].enabled = false;

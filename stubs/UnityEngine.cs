@@ -66,6 +66,7 @@ public class MonoBehaviour : Behaviour
 	internal bool started;
 
 	public void Invoke(string methodName, float time) => Player.Invokes.Add((Player.Time + time, this, methodName));
+	public void CancelInvoke(string methodName) => Player.Invokes.RemoveAll(i => i.behaviour == this && i.methodName == methodName);
 
 	internal void Call(string methodName) =>
 		GetType().GetMethod(methodName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)?.Invoke(this, null);

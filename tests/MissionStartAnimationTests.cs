@@ -23,6 +23,9 @@ public class MissionStartAnimationTests
 		Assert.Equal(new[] { "Intro Camera 1" }, Program.Shown<Camera>());
 		Player.Run(4);
 		Assert.Equal(new[] { "Intro Camera 2" }, Program.Shown<Camera>());
+		Program.BuildScene().AnimDuration = 2;
+		Player.Run(5);
+		Assert.Equal(new[] { "Main Camera" }, Program.Shown<Camera>());
 	}
 
 	[Fact]
