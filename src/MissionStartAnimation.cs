@@ -51,7 +51,7 @@ public class MissionStartAnimation : MonoBehaviour
 
         for (int i = 0; i < ObjectsToEnable.Length; i++)
         {
-            ObjectsToEnable[i].gameObject.SetActive(true);
+            ObjectsToEnable[i].SetActive(true);
 		    if (ObjectsToEnable[i].GetComponent<Camera>() != null) 
 				ObjectsToEnable [i].GetComponent<Camera> ().enabled = true;
 		}
@@ -119,7 +119,7 @@ public class MissionStartAnimation : MonoBehaviour
 
         for (int i = 0; i < ObjectsToEnable.Length; i++)
         {
-            ObjectsToEnable[i].gameObject.SetActive(false);
+            ObjectsToEnable[i].SetActive(false);
         }
 
         // This runs after the camera restore above, so intro cameras end up off even if they were

@@ -20,7 +20,6 @@ public class GameObject : Object
 		transform = AddComponent<Transform>();
 	}
 
-	public GameObject gameObject => this;
 	public bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 	public void SetActive(bool value) => activeSelf = value;
 
