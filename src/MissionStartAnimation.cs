@@ -122,9 +122,9 @@ public class MissionStartAnimation : MonoBehaviour
             ObjectsToEnable[i].SetActive(false);
         }
 
+        CancelInvoke("SwitchToNextCamera");
         // This runs after the camera restore above, so intro cameras end up off even if they were
         // recorded as enabled at Start.
-        CancelInvoke("SwitchToNextCamera");
         for (int i = 0; i < MissionStartCameras.Length; i++)
         {
             MissionStartCameras[i].enabled = false;
