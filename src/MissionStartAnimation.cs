@@ -144,7 +144,7 @@ public class MissionStartAnimation : MonoBehaviour
 		CurrentHelpTextIndex++;
 
 		// After the last objective, the chain of delayed texts ends.
-		if (CurrentHelpTextIndex < (MissionStartObjectiveTexts.Length)) {
+		if (CurrentHelpTextIndex < MissionStartObjectiveTexts.Length) {
 			ShowCurrentHelpTextFromStart ();
 		}
 			
